@@ -112,6 +112,7 @@ public class FPSInputController : MonoBehaviour
 		/// </summary>
 		#region
 		GooglePlayGames.PlayGamesPlatform.Activate();
+		Social.localUser.Authenticate ((bool success) => {});
 		completetotal = 0;
 		completebonus = 0;
 		completereward = 0;
@@ -1048,7 +1049,7 @@ public class FPSInputController : MonoBehaviour
 		yield return new WaitForSeconds (5);
 		if (show_AD && ratead) {
 			if (PlayerPrefs.GetInt ("AdFree") != 1) {
-				HZInterstitialAd.show ();
+				HZInterstitialAd.Show ();
 			}
 			show_AD = false;
 		}
@@ -1062,7 +1063,7 @@ public class FPSInputController : MonoBehaviour
 		if(ratead){
 			yield return new WaitForSeconds(2);
 			if(PlayerPrefs.GetInt("AdFree")!=1){
-				HZInterstitialAd.show ();
+				HZInterstitialAd.Show ();
 
 			}
 		}

@@ -33,9 +33,8 @@ public class pausemenu : MonoBehaviour
 		btnResume = (Texture) UnityEngine.Resources.Load("Resume");
 		btnRestart = (Texture) UnityEngine.Resources.Load("Restart");
 		
-		// This reads Fx with a default of 1. PlayerPrefs keys are case-sensitive, so this is a
-		// separate setting from FX in Sound.
-		SoundsPlayStatus=PlayerPrefs.GetInt("Fx",1);
+		// The click follows the same FX setting as Sound, with a default of 1.
+		SoundsPlayStatus=PlayerPrefs.GetInt("FX",1);
 		
 		
 	}
@@ -44,7 +43,8 @@ public class pausemenu : MonoBehaviour
 	{
 		
 		
-		// Game time freezes as soon as the menu starts. Only Resume sets the time scale back to 1.
+		// Game time freezes as soon as the menu starts. Each button sets the time scale back to 1,
+		// since it survives a scene load.
 		Time.timeScale = 0;
 		
 	}
@@ -81,15 +81,22 @@ public class pausemenu : MonoBehaviour
 		// 765. Their y is 400 minus Back.height/20 in integer division, so a height of 400 gives
 		// 380.
 		if (GUI.Button(new Rect(Swidth/2+125, Sheight/2 - Back.height /20, 250,100),string.Empty,guiSkin.GetStyle("Menu")))
+		{
+			playClickAudio();
+			Time.timeScale=1;
 			Application.LoadLevel(0); 
+		}
 		
 		if (GUI.Button(new Rect(Swidth/2-125, Sheight/2 - Back.height /20, 250,100), string.Empty,guiSkin.GetStyle("restart")))
 		{
+			playClickAudio();
+			Time.timeScale=1;
 			 Application.LoadLevel(1);
 		}
 		
 		if(GUI.Button(new Rect(Swidth/2-375, Sheight/2 - Back.height /20, 250,100),string.Empty,guiSkin.GetStyle("Resume")))
 		{
+			playClickAudio();
 			Time.timeScale=1;
 			// Hiding this object stops OnGUI, which removes the menu.
 			gameObject.SetActive(false);

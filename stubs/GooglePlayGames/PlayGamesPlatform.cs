@@ -1,0 +1,9 @@
+// Stand-in for the Google Play Games plug-in: Activate makes it Social's platform, which here is
+// the sign-in stand-in in UnityEngine/Social.cs. No sign-in service is rebuilt.
+namespace GooglePlayGames
+{
+	public class PlayGamesPlatform
+	{
+		public static void Activate() { }
+	}
+}
