@@ -9,22 +9,40 @@ using Xunit;
 
 public abstract class Play : IDisposable
 {
+	// taps on the screens' buttons
+	protected const string PlayButton = "tap 745 520", MusicButton = "tap 190 700", FxButton = "tap 390 700";
+	protected const string Boar = "tap 120 460", Bear = "tap 315 460", Pig = "tap 510 460", Stag = "tap 705 460", Fox = "tap 900 460";
+	protected const string Day = "tap 400 165", Night = "tap 620 165", Back = "tap 80 670", LevelOne = "tap 120 290", LevelTwo = "tap 176 500";
+	protected const string StartButton = "tap 560 490", Fire = "tap 900 700", Pause = "tap 940 120";
+
 	readonly StringWriter output = new StringWriter();
 
 	protected Play()
 	{
+		Start();
+	}
+
+	/// <summary>Starts the game afresh at the main menu, with the given PlayerPrefs set first.</summary>
+	protected string Start(params (string key, int value)[] prefs)
+	{
 		Engine.Reset();
 		Engine.Out = output;
 		UnityEngine.Random.seed = 1;
-		Host.Start();
+		foreach (var pref in prefs)
+			PlayerPrefs.SetInt(pref.key, pref.value);
+		return Run(Host.Start);
 	}
 
 	/// <summary>Runs host commands and returns what they printed.</summary>
 	protected string Run(params string[] commands)
 	{
+		return Run(() => Array.ForEach(commands, command => Host.Run(command)));
+	}
+
+	string Run(Action action)
+	{
 		int from = output.GetStringBuilder().Length;
-		foreach (string command in commands)
-			Host.Run(command);
+		action();
 		return output.ToString().Substring(from);
 	}
 
@@ -36,7 +54,7 @@ public abstract class Play : IDisposable
 
 	protected static GameObject Find(string name)
 	{
-		return Engine.Objects.First(o => o.name == name);
+		return Engine.Objects.FirstOrDefault(o => o.name == name);
 	}
 
 	public void Dispose()
