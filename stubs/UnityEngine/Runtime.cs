@@ -43,7 +43,7 @@ namespace UnityEngine
 		public static int height { get { return 768; } }
 	}
 
-	public enum RuntimePlatform { WindowsEditor, Android, IPhonePlayer }
+	public enum RuntimePlatform { Android, IPhonePlayer }
 
 	public static class Application
 	{
@@ -62,7 +62,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum AndroidActivityIndicatorStyle { DontShow = -1, Large = 0, InversedLarge = 1, Small = 2, InversedSmall = 3 }
+	public enum AndroidActivityIndicatorStyle { Large }
 
 	public static class Handheld
 	{
