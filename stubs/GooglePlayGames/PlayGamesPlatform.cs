@@ -1,4 +1,4 @@
-// Stand-in for the Google Play Games plug-in: Activate makes it Social's platform, which here is
+// Stand-in for the Google Play Games plug-in: Activate does nothing, since Social here is always
 // the sign-in stand-in in UnityEngine/Social.cs. No sign-in service is rebuilt.
 namespace GooglePlayGames
 {

@@ -73,9 +73,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public Vector3 point;
-		public float distance;
-		public Transform transform { get { return collider.transform; } }
 	}
 
 	public static class Physics
@@ -105,7 +102,7 @@ namespace UnityEngine
 				}
 				if (near <= far) {
 					best = near;
-					hitInfo = new RaycastHit { collider = box, point = origin + d * near, distance = near };
+					hitInfo = new RaycastHit { collider = box };
 				}
 			}
 			return hitInfo.collider != null;

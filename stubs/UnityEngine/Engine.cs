@@ -2,7 +2,6 @@
 // Awake/Start/Update/coroutines/OnGUI by name, end-of-frame destroys and level loads, and the
 // printed lines ([scene], [log], [error] ...). The example host drives it.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
