@@ -70,6 +70,7 @@ public class LevelTests : Play
 		string pause = Run(Pause);
 		Assert.Contains("[audio] TimerSound stop", pause);
 		Assert.Contains("[ads] video shown", pause);
+		Run("tap 100 100", "wait 0.1");
 		Assert.Equal(0, Time.timeScale);
 		Assert.Null(Gui("Radar"));
 		Assert.Contains("[audio] TimerSound play", Run("tap 520 345", "wait 0.1"));

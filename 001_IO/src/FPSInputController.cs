@@ -383,9 +383,10 @@ public class FPSInputController : MonoBehaviour
 	
 	void Update ()
 	{
-		// Any click or tap during play restores the time scale, which lifts the pause held by the
-		// swipe prompt, and runs the swipe-step timer.
-		if (startGame && Input.GetMouseButtonDown(0))
+		// Any click or tap during play, outside the pause, game-over and level-complete panels,
+		// restores the time scale, which lifts the pause held by the swipe prompt, and runs the
+		// swipe-step timer.
+		if (startGame && Input.GetMouseButtonDown(0) && !game_Over && !level_Complete && !game_pause)
 		{
 		Time.timeScale = 1f;
 			
@@ -504,7 +505,7 @@ public class FPSInputController : MonoBehaviour
 					}
 					
 				}
-				if(touchtexture.HitTest(Finger_Touch.position) && swipeone) {
+				if(touchtexture.HitTest(Finger_Touch.position) && swipeone && !game_Over && !level_Complete && !game_pause) {
 					Time.timeScale = 1f;
 				StartCoroutine(waittorotate());
 				}
@@ -1002,7 +1003,6 @@ public class FPSInputController : MonoBehaviour
 						}
 						Handheld.SetActivityIndicatorStyle (AndroidActivityIndicatorStyle.Large);
 						Handheld.StartActivityIndicator ();
-						audio.PlayOneShot (button_sound);
 						Application.LoadLevel ("mainmenu");
 						Time.timeScale = 1f;
 					}
