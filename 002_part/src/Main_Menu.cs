@@ -47,8 +47,8 @@ public class Main_Menu : MonoBehaviour
     public virtual void Awake()
     {
         totalscore = PlayerPrefs.GetInt("Total_score");
-        PlayerPrefs.SetInt("Music", 1);
-        PlayerPrefs.SetInt("FX", 1);
+        PlayerPrefs.SetInt("Music", PlayerPrefs.GetInt("Music", 1));
+        PlayerPrefs.SetInt("FX", PlayerPrefs.GetInt("FX", 1));
         exitdialogue = false;
     }
 

@@ -55,10 +55,11 @@ public class Sound : MonoBehaviour
 	public virtual void Set_BackGround()
 	{
 		
-		// The background source is created only when Music is exactly 1. Play_BackGround and
+		// The background source is created once, the first time Music is exactly 1. Play_BackGround and
 		// Stop_Background use the source made here.
 		if(PlayerPrefs.GetInt("Music") == 1)
 		{
+		if(backGround == null)
 		backGround = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
 		backGround.loop = true;
 		backGround.clip = backGround_Music;
