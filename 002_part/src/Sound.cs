@@ -55,8 +55,8 @@ public class Sound : MonoBehaviour
 	public virtual void Set_BackGround()
 	{
 		
-		// The background source is created once, the first time Music is exactly 1. Play_BackGround and
-		// Stop_Background use the source made here.
+		// The background source is created once, the first time Music is exactly 1.
+		// Play_BackGround and Stop_Background use the source made here.
 		if(PlayerPrefs.GetInt("Music") == 1)
 		{
 		if(backGround == null)
