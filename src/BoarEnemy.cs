@@ -20,7 +20,7 @@ public class BoarEnemy : MonoBehaviour {
 	public Vector3 targetPosition;
 	public int timethink;
 	
-	private GameObject player;
+	private GameObject waypoint;
 	private int path = 0;
 	private int way1 = 0;
 	private int way2 = 0;
@@ -72,8 +72,8 @@ public class BoarEnemy : MonoBehaviour {
 		{
 			Myself.animation.CrossFade("walk", 0.1f);
 		}
-        player = GameObject.FindGameObjectWithTag("target"+way3);
-        targetPosition = player.transform.position;
+        waypoint = GameObject.FindGameObjectWithTag("target"+way3);
+        targetPosition = waypoint.transform.position;
 	}
 	
 	void Update () 
@@ -251,22 +251,22 @@ public class BoarEnemy : MonoBehaviour {
 				        if (transform.position == targetPosition && path == 0)
 				        {
 				            path = 1;
-				            player = GameObject.FindGameObjectWithTag("target"+way1);
-    				        targetPosition = player.transform.position;
+				            waypoint = GameObject.FindGameObjectWithTag("target"+way1);
+    				        targetPosition = waypoint.transform.position;
 				        }
 				
 				        if (transform.position == targetPosition && path == 1)
 				        {
 				            path = 2;
-				            player = GameObject.FindGameObjectWithTag("target"+way2);
-    				        targetPosition = player.transform.position;
+				            waypoint = GameObject.FindGameObjectWithTag("target"+way2);
+    				        targetPosition = waypoint.transform.position;
 				        }
 				
 				        if (transform.position == targetPosition && path == 2)
 				        {
 				            path = 0;
-				            player = GameObject.FindGameObjectWithTag("target"+way3);
-    				        targetPosition = player.transform.position;
+				            waypoint = GameObject.FindGameObjectWithTag("target"+way3);
+    				        targetPosition = waypoint.transform.position;
 				        }
 				
 			        	// Levelling the target at the boar's own height keeps LookAt from tilting
@@ -284,22 +284,22 @@ public class BoarEnemy : MonoBehaviour {
 			        if (transform.position == targetPosition && path == 0)
 			        {
 			            path = 1;
-			            player = GameObject.FindGameObjectWithTag("target"+way1);
-    			        targetPosition = player.transform.position;
+			            waypoint = GameObject.FindGameObjectWithTag("target"+way1);
+    			        targetPosition = waypoint.transform.position;
 			        }
 			
 			        if (transform.position == targetPosition && path == 1)
 			        {
 			            path = 2;
-			            player = GameObject.FindGameObjectWithTag("target"+way2);
-    			        targetPosition = player.transform.position;
+			            waypoint = GameObject.FindGameObjectWithTag("target"+way2);
+    			        targetPosition = waypoint.transform.position;
 			        }
 			
 			        if (transform.position == targetPosition && path == 2)
 			        {
 			            path = 0;
-			            player = GameObject.FindGameObjectWithTag("target"+way3);
-    			        targetPosition = player.transform.position;
+			            waypoint = GameObject.FindGameObjectWithTag("target"+way3);
+    			        targetPosition = waypoint.transform.position;
 			        }
 			
 			        targetPosition.y = transform.position.y;

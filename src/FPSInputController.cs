@@ -45,7 +45,7 @@ public class FPSInputController : MonoBehaviour
 	private bool show_AD;											
 	private bool add;												
 	private string name_string;										
-	private int a;													
+	private int startTime;													
 	private int timeCount;											
 	private int time_Limit;											
 	TouchScreenVal touchMove;										
@@ -58,7 +58,7 @@ public class FPSInputController : MonoBehaviour
 	private bool timerOn;											
 	public Texture scorebg;
 	public GUIStyle scorestyle;
-	private Radar Radar;
+	private Radar radar;
 	public GUIStyle nightstyle;
 	public bool nightmode;
 	public NightVision nightvision;
@@ -174,7 +174,7 @@ public class FPSInputController : MonoBehaviour
 			zoomone = false;
 			fireone = false;
 		}
-		Radar = GetComponent<Radar> ();
+		radar = GetComponent<Radar> ();
 		#endregion
 		nightmode = false;										
 		timerOn = false;										
@@ -399,9 +399,9 @@ public class FPSInputController : MonoBehaviour
 		# region
 		if (!startGame) 
 		{
-			// a is refreshed every frame until startGame goes true, so the countdown starts from
-			// the frame the player presses start, not from scene load.
-			a = (int)Time.time;
+			// startTime is refreshed every frame until startGame goes true, so the countdown
+			// starts from the frame the player presses start, not from scene load.
+			startTime = (int)Time.time;
 			return;
 		} 
 		else 
@@ -409,10 +409,10 @@ public class FPSInputController : MonoBehaviour
 			if (!level_done)
 			{
 				// The countdown is time_Limit minus whole seconds since the start press. For
-				// example, with time_Limit 50 and a = 12, at Time.time 20.3 this gives 50 - 8 =
-				// 42. Once level_done is set it stops updating, so the bonus uses the time left at
-				// the last kill.
-				timeCount = (int)Time.time - a;
+				// example, with time_Limit 50 and startTime 12, at Time.time 20.3 this gives 50 -
+				// 8 = 42. Once level_done is set it stops updating, so the bonus uses the time
+				// left at the last kill.
+				timeCount = (int)Time.time - startTime;
 				timeCount = time_Limit - timeCount;
 			}
 		}
@@ -493,7 +493,7 @@ public class FPSInputController : MonoBehaviour
 				
 				if(btn_GUITexture.HitTest(Finger_Touch.position) && !game_Over && !level_Complete && !game_pause)
 				{
-					toDo();
+					PressButton();
 					if(fireone)
 					{
 						fire = true;
@@ -538,14 +538,14 @@ public class FPSInputController : MonoBehaviour
 	void OnMouseUp()
 	{
 		if (!IsMobile ()) {
-			toDo();
+			PressButton();
 		}
 	}
 	
 	/// <summary>
 	/// Only a button named "Fire" does anything. It shoots and sets the first-shot flags.
 	/// </summary>
-	void toDo()
+	void PressButton()
 	{
 		switch(btn_Name)
 		{
@@ -779,7 +779,7 @@ public class FPSInputController : MonoBehaviour
 			if (game_Over) 
 			
 			{
-				Radar.gameend = false;
+				radar.gameend = false;
 				timer_Sound.SetActive (false);
 				// show_AD limits the interstitial to one per game over, since this block runs on
 				// every OnGUI call.
@@ -851,7 +851,7 @@ public class FPSInputController : MonoBehaviour
 				}
 			}
 			if (game_pause) {
-				Radar.gameend = false;
+				radar.gameend = false;
 				GUI.skin = pause_Menu1;
 				GUI.Box (new Rect (180, 150, 700, 470), "");
 				GUI.skin = pause_Menu;
@@ -869,7 +869,7 @@ public class FPSInputController : MonoBehaviour
 					Time.timeScale = 1f;
 					add = true;
 					game_pause = false;
-					Radar.gameend = true;
+					radar.gameend = true;
 				}
 				GUI.skin = pause_Menu1;
 				if (GUI.Button(new Rect(370,410, 318, 75),"")) 
@@ -951,7 +951,7 @@ public class FPSInputController : MonoBehaviour
 						}
 						show_AD = false;
 					}
-					Radar.gameend = false;
+					radar.gameend = false;
 					GUI.skin = pause_Menu;
 					GUI.Box (new Rect (0, 0, originalWidth, originalHeight),"");
 					GUI.skin = pause_Menu3;
@@ -1025,7 +1025,7 @@ public class FPSInputController : MonoBehaviour
 				}
 				// Setting startGame begins the countdown on the next Update and starts the radar.
 				startGame = true;
-				Radar.gamestart = true;
+				radar.gamestart = true;
 			}
 			
 		}
@@ -1058,7 +1058,7 @@ public class FPSInputController : MonoBehaviour
 		Time.timeScale = 0f;
 	}
 	#endregion
-	private IEnumerator ShowAdd(){
+	private IEnumerator ShowAd(){
 
 		if(ratead){
 			yield return new WaitForSeconds(2);

@@ -8,7 +8,7 @@ public class StagController : MonoBehaviour
 	public AudioClip[] footstepSound;
 	public int timethink;
 
-	private GameObject player;
+	private GameObject waypoint;
 	private int path;
 	private int way1;
 	private int way2;
@@ -37,9 +37,9 @@ public class StagController : MonoBehaviour
 		if(FPSInputController.startGame)
 			Myself.animation.CrossFade("run_",0.1f);
 		
-		player=GameObject.FindGameObjectWithTag("target"+way3);
+		waypoint=GameObject.FindGameObjectWithTag("target"+way3);
 
-		targetPosition = player.transform.position;
+		targetPosition = waypoint.transform.position;
 
 	}
 	void Update()
@@ -72,24 +72,24 @@ public class StagController : MonoBehaviour
 					if(transform.position==targetPosition&&path==0)
 					{
 						path=1;
-						player=GameObject.FindGameObjectWithTag("target"+way1);
-						targetPosition = player.transform.position;
+						waypoint=GameObject.FindGameObjectWithTag("target"+way1);
+						targetPosition = waypoint.transform.position;
 						FPSInputController.firstfire=false;
 					}
 
 					if(transform.position==targetPosition&&path==1)
 					{
 						path=2;
-						player=GameObject.FindGameObjectWithTag("target"+way2);
-						targetPosition = player.transform.position;
+						waypoint=GameObject.FindGameObjectWithTag("target"+way2);
+						targetPosition = waypoint.transform.position;
 						FPSInputController.firstfire=false;
 
 					}
 					if(transform.position==targetPosition&&path==2)
 					{
 						path=0;
-						player=GameObject.FindGameObjectWithTag("target"+way3);
-						targetPosition = player.transform.position;
+						waypoint=GameObject.FindGameObjectWithTag("target"+way3);
+						targetPosition = waypoint.transform.position;
 						FPSInputController.firstfire=false;
 						
 					}
