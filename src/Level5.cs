@@ -62,7 +62,7 @@ public class Level5 : MonoBehaviour
 		// The day flag picks the plain skin box or the night texture. Both fill the whole 1024x768
 		// layout.
 		if(LevelSelection.day)
-			GUI.Box(new Rect(0, 0, 1024, 768), string.Empty);
+			GUI.Box(new Rect(0, 0, originalWidth, originalHeight), string.Empty);
 		else if(!LevelSelection.day)
 			GUI.DrawTexture(new Rect(0, 0, originalWidth, originalHeight), nighttexture);
 		

@@ -59,7 +59,7 @@ public class Levels : UnityEngine.MonoBehaviour
         // day mode the skin's Box style supplies the background; at night the texture is drawn
         // instead.
         if (LevelSelection.day)
-            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, 1024, 768), string.Empty);
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, this.originalWidth, this.originalHeight), string.Empty);
         else
             if (!LevelSelection.day)
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, this.originalWidth, this.originalHeight), this.nighttexture);
@@ -227,7 +227,7 @@ public class Levels : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual  System.Collections.IEnumerator waitforsound()
     {
-        ((Sound)this.sound).SendMessage("Play_FxSound");
+        this.sound.SendMessage("Play_FxSound");
         yield return new UnityEngine.WaitForSeconds(1f);
     }
     public static  void Main()

@@ -48,7 +48,7 @@ public class Levels1 : UnityEngine.MonoBehaviour
         // The day flag is the static on LevelSelection. Day uses the skin's Box as the background,
         // and night draws nighttexture across the whole 1024x768 area.
         if (LevelSelection.day)
-            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, 1024, 768), string.Empty);
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, this.originalWidth, this.originalHeight), string.Empty);
         else
             if (!LevelSelection.day)
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, this.originalWidth, this.originalHeight), this.nighttexture);
@@ -243,7 +243,7 @@ public class Levels1 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual  System.Collections.IEnumerator waitforsound()
     {
-        ((Sound)this.sound).SendMessage("Play_FxSound");
+        this.sound.SendMessage("Play_FxSound");
         yield return new UnityEngine.WaitForSeconds(1f);
     }
     public static  void Main()

@@ -55,7 +55,7 @@ public class Levels3 : MonoBehaviour
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
         GUI.skin = skinn;
         if (LevelSelection.day)
-            GUI.Box(new Rect(0f, 0f, 1024f, 768f), string.Empty);
+            GUI.Box(new Rect(0f, 0f, originalWidth, originalHeight), string.Empty);
         else
             if (!LevelSelection.day)
                 GUI.DrawTexture(new Rect(0f, 0f, originalWidth, originalHeight), nighttexture);

@@ -65,7 +65,6 @@ public class Main_Menu : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool y = true;
         scale.x = Screen.width / originalWidth;
         scale.y = Screen.height / originalHeight;
         scale.z = 1;
@@ -158,7 +157,7 @@ public class Main_Menu : MonoBehaviour
             }
         }
 
-        if (exitdialogue == y)
+        if (exitdialogue)
         {
             GUI.DrawTexture(new Rect(originalWidth / 2 - 250, originalHeight / 2 - 125, 500f, 250f), exitbg);
             if (GUI.Button(new Rect(originalWidth / 2 - 200, originalHeight / 2, 150f, 100f), string.Empty, yesstyle))
