@@ -409,9 +409,9 @@ public class FPSInputController : MonoBehaviour
 			if (!level_done)
 			{
 				// The countdown is time_Limit minus whole seconds since the start press. For
-				// example, with time_Limit 50 and startTime 12, at Time.time 20.3 this gives 50 -
-				// 8 = 42. Once level_done is set it stops updating, so the bonus uses the time
-				// left at the last kill.
+				// example, with time_Limit 50 and startTime 12, at Time.time 20.3 this gives
+				// 50 - 8 = 42. Once level_done is set it stops updating, so the bonus uses the
+				// time left at the last kill.
 				timeCount = (int)Time.time - startTime;
 				timeCount = time_Limit - timeCount;
 			}
